@@ -15,10 +15,11 @@ static class Play
 		return host;
 	}
 
-	/// <summary>Level N, past its tips.</summary>
+	/// <summary>Level N with the music on, past its tips.</summary>
 	public static Host Level(int number = 1)
 	{
 		Host host = Title();
+		host.Do("click 640 360");
 		host.Do("load Level" + number);
 		host.Do("click 640 500");
 		return host;
