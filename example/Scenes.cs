@@ -289,7 +289,7 @@ public static class Scenes
 
 		foreach (string pad in new[] { "Rinbalzo", "RinbalzoVerticale", "CubeDestro", "CubeSinistro" })
 			Thing(pad, pad, pad == "Rinbalzo" ? -12 : pad == "RinbalzoVerticale" ? -9 : pad == "CubeDestro" ? -6 : -3, -3);
-		GameObject wall = Thing("Muro", "Untagged", 0, -3);
+		GameObject wall = Thing("Muro", "CubeDestro", 0, -3);
 		wall.AddComponent<AudioSource>();
 		Add<muriSound>(wall);
 

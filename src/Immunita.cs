@@ -1154,6 +1154,7 @@ public class Immunita : MonoBehaviour {
 		
 		// The threshold is inclusive: a total of exactly 10 shows the badge, and 9 does not.
 		if (TotLeone >= 10) {
+		sbloccaBonusLeone = 1; PlayerPrefs.SetInt("sbloccaBonusLeone", sbloccaBonusLeone);
 
 		// GUI.skin stays set until the next assignment. That is why each badge sets its own skin
 		// right before drawing. Reordering these blocks would draw a badge with another animal's
@@ -1168,6 +1169,7 @@ public class Immunita : MonoBehaviour {
 		}
 
 		if (TotCapra >= 10) {
+		sbloccaBonusCapra = 1; PlayerPrefs.SetInt("sbloccaBonusCapra", sbloccaBonusCapra);
 
 		GUI.skin = ImmunizzatoCapra as GUISkin;
 
@@ -1177,6 +1179,7 @@ public class Immunita : MonoBehaviour {
 		}
 
 		if (TotCammello >= 10) {
+		sbloccaBonusCammello = 1; PlayerPrefs.SetInt("sbloccaBonusCammello", sbloccaBonusCammello);
 
 		GUI.skin = ImmunizzatoCammello as GUISkin;
 
@@ -1186,6 +1189,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotMaiale >= 10) {
+		sbloccaBonusMaiale = 1; PlayerPrefs.SetInt("sbloccaBonusMaiale", sbloccaBonusMaiale);
 
 		GUI.skin = ImmunizzatoMaiale as GUISkin;
 
@@ -1195,6 +1199,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotRana >= 10) {
+		sbloccaBonusRana = 1; PlayerPrefs.SetInt("sbloccaBonusRana", sbloccaBonusRana);
 
 		GUI.skin = ImmunizzatoRana as GUISkin;
 
@@ -1204,6 +1209,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotZebra >= 10) {
+		sbloccaBonusZebra = 1; PlayerPrefs.SetInt("sbloccaBonusZebra", sbloccaBonusZebra);
 
 		GUI.skin = ImmunizzatoZebra as GUISkin;
 
@@ -1213,6 +1219,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotGallina >= 10) {
+		sbloccaBonusGallina = 1; PlayerPrefs.SetInt("sbloccaBonusGallina", sbloccaBonusGallina);
 
 		GUI.skin = ImmunizzatoGallina as GUISkin;
 
@@ -1222,6 +1229,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotMucca >= 10) {
+		sbloccaBonusMucca = 1; PlayerPrefs.SetInt("sbloccaBonusMucca", sbloccaBonusMucca);
 
 		GUI.skin = ImmunizzatoMucca as GUISkin;
 
@@ -1231,6 +1239,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotPanda >= 10) {
+		sbloccaBonusPanda = 1; PlayerPrefs.SetInt("sbloccaBonusPanda", sbloccaBonusPanda);
 
 		GUI.skin = ImmunizzatoPanda as GUISkin;
 
@@ -1240,6 +1249,7 @@ public class Immunita : MonoBehaviour {
 		}
 		
 		if (TotPapera >= 10) {
+		sbloccaBonusPapera = 1; PlayerPrefs.SetInt("sbloccaBonusPapera", sbloccaBonusPapera);
 
 		GUI.skin = ImmunizzatoPapera as GUISkin;
 
