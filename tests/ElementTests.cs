@@ -5,12 +5,6 @@ using Xunit;
 
 public class ElementTests
 {
-	static string Onto(Host host, string soul, string target)
-	{
-		Vector3 at = Play.Thing(target).transform.position;
-		return host.Do(FormattableString.Invariant($"move {soul} {at.x} {at.y}"));
-	}
-
 	/// <summary>Where the object is on screen, in GUI pixels.</summary>
 	static string Seen(string name)
 	{
@@ -21,11 +15,6 @@ public class ElementTests
 	static Vector3 Where(string name)
 	{
 		return Play.Thing(name).transform.position;
-	}
-
-	static string Texture(string name)
-	{
-		return Play.Thing(name).renderer.material.mainTexture.name;
 	}
 
 	[Fact]
@@ -72,7 +61,7 @@ public class ElementTests
 	public void StickyCloudHoldsASoulAndADoubleTapLaunchesIt()
 	{
 		Host host = Play.Level();
-		Onto(host, "Panda", "Gomma");
+		Play.Onto(host, "Panda", "Gomma");
 		Rigidbody panda = Play.Script<Rigidbody>("Panda");
 		Assert.Equal(RigidbodyConstraints.FreezeAll, panda.constraints);
 		Assert.Equal("Gomma", panda.transform.parent.name);
@@ -89,7 +78,7 @@ public class ElementTests
 	public void SandCloudHoldsASoulAndSinksItUntilItLeaves()
 	{
 		Host host = Play.Level();
-		Onto(host, "Gallina", "Sabbiosa");
+		Play.Onto(host, "Gallina", "Sabbiosa");
 		host.Do("wait 1");
 		Assert.Equal(3.5f, Where("Gallina").y, 1);
 		Assert.Equal("Sabbiosa", Play.Thing("Gallina").transform.parent.name);
@@ -109,11 +98,11 @@ public class ElementTests
 		Host host = Play.Level();
 		for (int hit = 1; hit <= 2; hit++)
 		{
-			Onto(host, "Elefante", "Friabile");
+			Play.Onto(host, "Elefante", "Friabile");
 			host.Do("move Elefante 3 1");
-			Assert.Equal("Friabile0" + hit, Texture("Friabile"));
+			Assert.Equal("Friabile0" + hit, Play.Texture("Friabile"));
 		}
-		Onto(host, "Elefante", "Friabile");
+		Play.Onto(host, "Elefante", "Friabile");
 		Assert.Null(Play.Thing("Friabile"));
 		Assert.Equal(3, Engine.Scene.Count(o => o.name == "Frammenti(Clone)"));
 	}
@@ -122,20 +111,20 @@ public class ElementTests
 	public void PuffsGateCloudAirStreamAndWalls()
 	{
 		Host host = Play.Level();
-		Onto(host, "Elefante", "NuvolaSbuffo");
+		Play.Onto(host, "Elefante", "NuvolaSbuffo");
 		Assert.NotNull(Play.Thing("Sbuffo(Clone)"));
 
-		Onto(host, "Gallina", "Salvezza");
-		Assert.Equal("texAperto", Texture("Salvezza"));
+		Play.Onto(host, "Gallina", "Salvezza");
+		Assert.Equal("texAperto", Play.Texture("Salvezza"));
 		host.Do("wait 5.8");
-		Assert.Equal("texAperto", Texture("Salvezza"));
+		Assert.Equal("texAperto", Play.Texture("Salvezza"));
 		host.Do("wait 0.3");
-		Assert.Equal("texChiuso", Texture("Salvezza"));
+		Assert.Equal("texChiuso", Play.Texture("Salvezza"));
 
-		Assert.Contains("rinbalzaAnima x1", Onto(host, "Panda", "Muro"));
+		Assert.Contains("rinbalzaAnima x1", Play.Onto(host, "Panda", "Muro"));
 
 		Rigidbody elefante = Play.Script<Rigidbody>("Elefante");
-		Onto(host, "Elefante", "AirFlow");
+		Play.Onto(host, "Elefante", "AirFlow");
 		float entering = elefante.velocity.y;
 		host.Do("wait 0.3");
 		Assert.Equal(entering + 0.9f, elefante.velocity.y, 3);
@@ -149,10 +138,10 @@ public class ElementTests
 	public void BombExplodesOnTouchAndGoesWithSmoke()
 	{
 		Host host = Play.Level();
-		Onto(host, "Gallina", "Bomba");
+		Play.Onto(host, "Gallina", "Bomba");
 		Assert.NotNull(Play.Thing("Fumo(Clone)"));
 		host.Do("wait 0.3");
-		Assert.StartsWith("BombaScoppio", Texture("Bomba"));
+		Assert.StartsWith("BombaScoppio", Play.Texture("Bomba"));
 		host.Do("wait 1");
 		Assert.Null(Play.Thing("Bomba"));
 	}
@@ -162,7 +151,7 @@ public class ElementTests
 	{
 		Host host = Play.Level();
 		Assert.Equal(-3, Play.Script<Rigidbody>("Meteora").velocity.y);
-		Onto(host, "Gallina", "Meteora");
+		Play.Onto(host, "Gallina", "Meteora");
 		Assert.Equal(4, Play.Script<Rigidbody>("Gallina").velocity.x);
 		Assert.Equal(4, Play.Script<Rigidbody>("Gallina").velocity.y);
 
@@ -217,13 +206,13 @@ public class ElementTests
 		Assert.InRange(Play.Thing("BonusObjectB").transform.eulerAngles.y, 90, 97);
 		Assert.InRange(Play.Thing("Concentrici").transform.eulerAngles.z, 45, 49);
 
-		Onto(host, "Panda", "Sferepunti");
+		Play.Onto(host, "Panda", "Sferepunti");
 		Assert.Null(Play.Thing("Sferepunti"));
-		Onto(host, "Panda", "BonusObjectB");
+		Play.Onto(host, "Panda", "BonusObjectB");
 		Assert.Null(Play.Thing("BonusObjectB"));
 		Assert.NotNull(Play.Thing("Stelline(Clone)"));
-		Onto(host, "Panda", "Riduttore");
-		Onto(host, "Panda", "Ingranditore");
+		Play.Onto(host, "Panda", "Riduttore");
+		Play.Onto(host, "Panda", "Ingranditore");
 		Assert.Equal(2, Engine.Scene.Count(o => o.name == "Svanisce(Clone)"));
 	}
 
@@ -232,14 +221,14 @@ public class ElementTests
 	{
 		Host host = Play.Level();
 		host.Do("wait 0.3");
-		string first = Texture("Bomba");
+		string first = Play.Texture("Bomba");
 		host.Do("wait 0.25");
-		string second = Texture("Bomba");
+		string second = Play.Texture("Bomba");
 		Assert.NotEqual(first, second);
 		Assert.All(new[] { first, second }, t => Assert.StartsWith("BombaRotola", t));
 
-		Onto(host, "Gallina", "Temporale");
+		Play.Onto(host, "Gallina", "Temporale");
 		host.Do("wait 0.15");
-		Assert.StartsWith("Scossa", Texture("Gallina"));
+		Assert.StartsWith("Scossa", Play.Texture("Gallina"));
 	}
 }

@@ -5,32 +5,20 @@ using Xunit;
 
 public class GameplayTests
 {
-	/// <summary>Moves the soul onto the named object where it is now.</summary>
-	static string Onto(Host host, string soul, string target)
-	{
-		Vector3 at = Play.Thing(target).transform.position;
-		return host.Do(FormattableString.Invariant($"move {soul} {at.x} {at.y}"));
-	}
-
-	static string Texture(string name)
-	{
-		return Play.Thing(name).renderer.material.mainTexture.name;
-	}
-
 	[Fact]
 	public void SoulHitByTheBombLosesTenThenTheGateSavesItAndItShrinksAwayAndParks()
 	{
 		Host host = Play.Level();
 		Anima panda = Play.Script<Anima>("Panda");
-		Assert.Contains("esplosione", Onto(host, "Panda", "Bomba"));
+		Assert.Contains("esplosione", Play.Onto(host, "Panda", "Bomba"));
 		Assert.Equal(90, panda.animeScore);
 		Assert.Equal("-10", panda.puntiTolti.text);
-		Assert.Equal("texColpito", Texture("Panda"));
+		Assert.Equal("texColpito", Play.Texture("Panda"));
 
-		Onto(host, "Panda", "Salvezza");
+		Play.Onto(host, "Panda", "Salvezza");
 		Assert.Equal(190, panda.animeScore);
 		Assert.Equal(1, panda.animeSalvate);
-		Assert.Equal("texSalvezza", Texture("Panda"));
+		Assert.Equal("texSalvezza", Play.Texture("Panda"));
 		host.Do("wait 4");
 		Assert.Equal(100, panda.transform.position.y);
 		Assert.Equal(0, panda.transform.localScale.y);
@@ -45,11 +33,11 @@ public class GameplayTests
 	{
 		Host host = Play.Level();
 		Anima gallina = Play.Script<Anima>("Gallina");
-		Onto(host, "Gallina", hazard);
+		Play.Onto(host, "Gallina", hazard);
 		Assert.Equal(100 - loss, gallina.animeScore);
 		Assert.Equal(text, gallina.puntiTolti.text);
 		if (texture != null)
-			Assert.Equal(texture, Texture("Gallina"));
+			Assert.Equal(texture, Play.Texture("Gallina"));
 	}
 
 	[Fact]
@@ -58,7 +46,7 @@ public class GameplayTests
 		Host host = Play.Level();
 		Anima panda = Play.Script<Anima>("Panda");
 		panda.animeScore = 5;
-		Onto(host, "Panda", "Bomba");
+		Play.Onto(host, "Panda", "Bomba");
 		Assert.Equal(0, panda.animeScore);
 		Assert.Equal("0", panda.puntiTolti.text);
 	}
@@ -68,18 +56,18 @@ public class GameplayTests
 	{
 		Host host = Play.Level();
 		Anima panda = Play.Script<Anima>("Panda");
-		Onto(host, "Panda", "Grandine(Clone)");
-		Assert.Equal("texGhiaccio", Texture("Panda"));
+		Play.Onto(host, "Panda", "Grandine(Clone)");
+		Assert.Equal("texGhiaccio", Play.Texture("Panda"));
 		Assert.Equal(3, panda.rigidbody.mass);
 		Assert.True(Play.Shows("00:03"));
 
-		Onto(host, "Panda", "Sfiammata(Clone)");
+		Play.Onto(host, "Panda", "Sfiammata(Clone)");
 		Assert.Equal(100, panda.animeScore);
 
 		host.Do("move Panda 0 1");
 		host.Do("wait 3");
 		Assert.Equal(1, panda.rigidbody.mass);
-		Assert.Equal("texPrincipale", Texture("Panda"));
+		Assert.Equal("texPrincipale", Play.Texture("Panda"));
 		Assert.DoesNotContain(Engine.Controls, c => c.Text != null && c.Text.StartsWith("00:0"));
 	}
 
@@ -88,23 +76,23 @@ public class GameplayTests
 	{
 		Host host = Play.Level();
 		Anima gallina = Play.Script<Anima>("Gallina");
-		Onto(host, "Gallina", "Sferepunti");
+		Play.Onto(host, "Gallina", "Sferepunti");
 		Assert.Equal("+2", gallina.puntiTolti.text);
 		Assert.Equal(101, gallina.animeScore);
 		int stars = 0;
 		foreach (string star in new[] { "BonusObjectA", "BonusObjectB", "BonusObjectC" })
 		{
-			Onto(host, "Gallina", star);
+			Play.Onto(host, "Gallina", star);
 			Assert.Equal("+10", gallina.puntiTolti.text);
 			Assert.Equal(++stars, gallina.PunteggiBonus);
 			Assert.True(Play.Shows(stars + "/3"));
 		}
 		Assert.Equal(116, gallina.animeScore);
 
-		Onto(host, "Gallina", "Riduttore");
+		Play.Onto(host, "Gallina", "Riduttore");
 		host.Do("wait 0.5");
 		Assert.Equal(0.8f, gallina.transform.localScale.y);
-		Onto(host, "Gallina", "Ingranditore");
+		Play.Onto(host, "Gallina", "Ingranditore");
 		host.Do("wait 0.5");
 		Assert.Equal(1.3f, gallina.transform.localScale.y);
 	}
@@ -117,10 +105,10 @@ public class GameplayTests
 	public void BouncePadsPushTheSoulAndChangeItsTexture(string pad, float x, float y)
 	{
 		Host host = Play.Level();
-		Onto(host, "Elefante", pad);
+		Play.Onto(host, "Elefante", pad);
 		Assert.Equal(x, Play.Script<Rigidbody>("Elefante").velocity.x);
 		Assert.Equal(y, Play.Script<Rigidbody>("Elefante").velocity.y);
-		Assert.Equal("texRinbalzo", Texture("Elefante"));
+		Assert.Equal("texRinbalzo", Play.Texture("Elefante"));
 	}
 
 	[Fact]
@@ -138,8 +126,8 @@ public class GameplayTests
 		host.Do("load Level11");
 		host.Do("click 640 500");
 		Assert.Contains(Engine.Controls, c => c.Skin == "ImmunizzatoPanda" && c.Rect.y == 720 - 1280 / 18);
-		Onto(host, "Panda", "Temporale");
-		Onto(host, "Gallina", "Temporale");
+		Play.Onto(host, "Panda", "Temporale");
+		Play.Onto(host, "Gallina", "Temporale");
 		Assert.Equal(100, Play.Script<Anima>("Panda").animeScore);
 		Assert.Equal(99, Play.Script<Anima>("Gallina").animeScore);
 

@@ -4,6 +4,21 @@ using Xunit;
 
 public class MenuTests
 {
+	/// <summary>A drag down and sideways, then one far up past the lowest top the window keeps.</summary>
+	static void DragsOnlyUpAndDownAndEasesBack(Host host, int lowestTop, int farUp)
+	{
+		host.Do("drag 640 400 900 600");
+		Assert.Equal(40, Play.Window().Rect.x);
+		Assert.True(Play.Window().Rect.y > 110);
+		host.Do("wait 2");
+		Assert.Equal(110, Play.Window().Rect.y);
+
+		host.Do("drag 640 700 640 " + farUp);
+		Assert.True(Play.Window().Rect.y < lowestTop);
+		host.Do("wait 5");
+		Assert.InRange(Play.Window().Rect.y, lowestTop, lowestTop + 10);
+	}
+
 	[Fact]
 	public void TitleStartsSilentAndATapAnywhereStartsTheThemeAndOpensTheMainMenu()
 	{
@@ -56,16 +71,7 @@ public class MenuTests
 		Assert.True(Play.Shows("Reg16"));
 		Assert.Contains(Engine.Controls, c => c.Text != null && c.Text.StartsWith("Normalizer:"));
 
-		host.Do("drag 640 400 900 600");
-		Assert.Equal(40, Play.Window().Rect.x);
-		Assert.True(Play.Window().Rect.y > 110);
-		host.Do("wait 2");
-		Assert.Equal(110, Play.Window().Rect.y);
-
-		host.Do("drag 640 700 640 -7150");
-		Assert.True(Play.Window().Rect.y < 720 - 7915);
-		host.Do("wait 4");
-		Assert.InRange(Play.Window().Rect.y, 720 - 7915, 720 - 7915 + 10);
+		DragsOnlyUpAndDownAndEasesBack(host, 720 - 7915, -7150);
 	}
 
 	[Fact]
@@ -90,16 +96,7 @@ public class MenuTests
 		host.Do("load Credit");
 		Assert.Equal(4, Engine.Controls.Count(c => c.Kind == "Label"));
 
-		host.Do("drag 640 300 1000 500");
-		Assert.Equal(40, Play.Window().Rect.x);
-		Assert.True(Play.Window().Rect.y > 110);
-		host.Do("wait 2");
-		Assert.Equal(110, Play.Window().Rect.y);
-
-		host.Do("drag 640 700 640 -400");
-		Assert.True(Play.Window().Rect.y < 720 - 1015);
-		host.Do("wait 5");
-		Assert.InRange(Play.Window().Rect.y, 720 - 1015, 720 - 1015 + 10);
+		DragsOnlyUpAndDownAndEasesBack(host, 720 - 1015, -400);
 	}
 
 	[Fact]

@@ -40,6 +40,18 @@ static class Play
 		return Engine.Scene.FirstOrDefault(o => o.name == name);
 	}
 
+	/// <summary>Moves the soul onto the named object where it is now.</summary>
+	public static string Onto(Host host, string soul, string target)
+	{
+		Vector3 at = Thing(target).transform.position;
+		return host.Do(System.FormattableString.Invariant($"move {soul} {at.x} {at.y}"));
+	}
+
+	public static string Texture(string name)
+	{
+		return Thing(name).renderer.material.mainTexture.name;
+	}
+
 	public static T Script<T>(string name) where T : Component
 	{
 		return Thing(name).GetComponent<T>();
