@@ -124,6 +124,7 @@ public class LevelTests
 		Assert.Equal(600, PlayerPrefs.GetInt("puntiLVL7"));
 		Assert.Equal(0, PlayerPrefs.GetInt("stelleLVL7"));
 		Assert.Equal(1, PlayerPrefs.GetInt("sbloccaLVL7"));
+		Assert.InRange(Play.Thing("Main Camera").transform.position.y, 6.3f, 7);
 		Assert.Contains("scene: Level8", host.Do("click 485 440"));
 	}
 
