@@ -109,7 +109,10 @@ namespace UnityEngine
 			build();
 		}
 
-		/// <summary>One frame of Step seconds times Time.timeScale.</summary>
+		/// <summary>
+		/// One frame of Step seconds times Time.timeScale. Objects made during the frame take part
+		/// from the next one, after their Awake and Start.
+		/// </summary>
 		public static void Frame()
 		{
 			frame++;
@@ -128,11 +131,11 @@ namespace UnityEngine
 				StartOnce(behaviour);
 			if (Time.deltaTime > 0)
 				PhysicsStep();
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in behaviours)
 				if (StartOnce(behaviour))
 					Call(behaviour, "Update");
 			RunDueRoutines();
-			GuiPass();
+			GuiPass(behaviours);
 			foreach (GameObject gameObject in dying)
 				Remove(gameObject);
 			dying.Clear();
@@ -332,15 +335,15 @@ namespace UnityEngine
 
 		static Vector2 GuiMouse { get { return new Vector2(MousePosition.x, Screen.height - MousePosition.y); } }
 
-		static void GuiPass()
+		static void GuiPass(List<MonoBehaviour> behaviours)
 		{
 			Controls.Clear();
 			clickTaken = false;
 			if (!MouseHeld && !MouseDown)
 				dragging = -1;
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
-				if (!behaviour.enabled)
+				if (!behaviour.enabled || !behaviour.started)
 					continue;
 				GUI.skin = null;
 				layout.Reset();
