@@ -131,7 +131,7 @@ public static class Scenes
 		points.stellePrese = "stelleLVL" + number;
 		points.sbloccaLVL = "sbloccaLVL" + number;
 		points.currentLVL = "Level" + number;
-		points.nextLVL = "Level" + (number + 1);
+		points.nextLVL = number < 50 ? "Level" + (number + 1) : "SelectionMenu";
 		points.labelPerfect = string.Empty;
 		points.NomeLivello = number.ToString();
 		points.Panda = panda;
