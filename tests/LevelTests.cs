@@ -86,12 +86,26 @@ public class LevelTests
 	{
 		Host host = Play.Level();
 		host.Do("back");
+		Vector3 storm = Play.Thing("Temporale").transform.position;
+		host.Do("wait 1");
 		Assert.True(Play.Shows("YES"));
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(storm, Play.Thing("Temporale").transform.position);
 		host.Do("click 767 382");
 		Assert.False(Play.Shows("YES"));
+		Assert.Equal(1, Time.timeScale);
+
+		host.Do("click 1225 55");
+		host.Do("back");
+		Assert.True(Play.Shows("YES"));
+		Assert.Equal(0, Time.timeScale);
+		host.Do("click 767 382");
+		Assert.Equal(1, Time.timeScale);
 
 		host.Do("back");
 		Assert.Contains("scene: SelectionMenu", host.Do("click 514 382"));
+		host.Do("load Level2");
+		Assert.Equal(0, Time.timeScale);
 	}
 
 	[Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the frame loop, trigger contacts, coroutines, the GUI pass and
+// Stand-in for the Unity engine: the frame loop, trigger contacts, coroutines, the GUI passes and
 // scene loads, with what the host needs to play the engine's part: set input, step frames, load
 // scenes, read what was drawn and heard.
 using System;
@@ -54,7 +54,7 @@ namespace UnityEngine
 		static int frame;
 		static Vector2 origin, lastMouse;
 		static int windowId = -1, dragging = -1;
-		static bool clickTaken;
+		static bool clickTaken, layoutPass;
 
 		public static IReadOnlyList<GameObject> Scene { get { return objects; } }
 
@@ -331,41 +331,47 @@ namespace UnityEngine
 			}
 		}
 
-		// the GUI pass: one OnGUI a frame for each enabled behaviour, then the windows it declared
+		// the GUI: two passes a frame over each enabled behaviour's OnGUI, then the windows it declared;
+		// as Unity's layout event, the first takes no click, moves no window and records nothing
 
 		static Vector2 GuiMouse { get { return new Vector2(MousePosition.x, Screen.height - MousePosition.y); } }
 
 		static void GuiPass(List<MonoBehaviour> behaviours)
 		{
 			Controls.Clear();
-			clickTaken = false;
 			if (!MouseHeld && !MouseDown)
 				dragging = -1;
-			foreach (MonoBehaviour behaviour in behaviours)
+			for (int pass = 0; pass < 2; pass++)
 			{
-				if (!behaviour.enabled || !behaviour.started)
-					continue;
-				GUI.skin = null;
-				layout.Reset();
-				Call(behaviour, "OnGUI");
-				foreach (Pending window in windows.ToArray())
+				layoutPass = pass == 0;
+				clickTaken = false;
+				foreach (MonoBehaviour behaviour in behaviours)
 				{
-					origin = new Vector2(window.rect.x, window.rect.y);
-					windowId = window.id;
+					if (!behaviour.enabled || !behaviour.started)
+						continue;
+					GUI.skin = null;
 					layout.Reset();
-					try
+					Call(behaviour, "OnGUI");
+					foreach (Pending window in windows.ToArray())
 					{
-						window.function(window.id);
+						origin = new Vector2(window.rect.x, window.rect.y);
+						windowId = window.id;
+						layout.Reset();
+						try
+						{
+							window.function(window.id);
+						}
+						catch (Exception e)
+						{
+							Log(e, window.function.Method.DeclaringType.Name + "." + window.function.Method.Name);
+						}
 					}
-					catch (Exception e)
-					{
-						Log(e, window.function.Method.DeclaringType.Name + "." + window.function.Method.Name);
-					}
+					windows.Clear();
+					origin = new Vector2(0, 0);
+					windowId = -1;
 				}
-				windows.Clear();
-				origin = new Vector2(0, 0);
-				windowId = -1;
 			}
+			layoutPass = false;
 			lastMouse = GuiMouse;
 		}
 
@@ -373,14 +379,15 @@ namespace UnityEngine
 		{
 			rect.x += origin.x;
 			rect.y += origin.y;
-			Controls.Add(new Control { Kind = kind, Rect = rect, Text = text, Skin = GUI.skin == null ? null : GUI.skin.name });
+			if (!layoutPass)
+				Controls.Add(new Control { Kind = kind, Rect = rect, Text = text, Skin = GUI.skin == null ? null : GUI.skin.name });
 			return rect;
 		}
 
 		/// <summary>True for the first button that holds the click of this frame.</summary>
 		internal static bool Click(Rect onScreen)
 		{
-			if (!MouseDown || clickTaken || !onScreen.Contains(GuiMouse))
+			if (layoutPass || !MouseDown || clickTaken || !onScreen.Contains(GuiMouse))
 				return false;
 			clickTaken = true;
 			return true;
@@ -388,7 +395,7 @@ namespace UnityEngine
 
 		internal static Rect Window(int id, Rect rect, GUI.WindowFunction function, string title)
 		{
-			if (dragging == id)
+			if (dragging == id && !layoutPass)
 			{
 				rect.x += GuiMouse.x - lastMouse.x;
 				rect.y += GuiMouse.y - lastMouse.y;
@@ -402,7 +409,7 @@ namespace UnityEngine
 		{
 			position.x += origin.x;
 			position.y += origin.y;
-			if (MouseDown && !clickTaken && position.Contains(GuiMouse))
+			if (!layoutPass && MouseDown && !clickTaken && position.Contains(GuiMouse))
 			{
 				clickTaken = true;
 				dragging = windowId;
