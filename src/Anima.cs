@@ -32,6 +32,7 @@ public class Anima : MonoBehaviour
 	public AudioClip Hai;
 	bool ghiacciato;
 	bool fermaAnimazio;
+	bool caduta;
 	float timerGhiaccio;
 	public float timerGhiacciato;
 	bool Riducimelo;
@@ -106,14 +107,16 @@ public class Anima : MonoBehaviour
 			contDownGhiaccio = timerGhiacciato;
 		}
 		
+		// The fail sound plays once as the soul falls past -12.
 		if(transform.position.y <= -12.0f)
 		{
-			audio.PlayOneShot(Fail);
+			if (!caduta)
+				audio.PlayOneShot(Fail);
 			renderer.material.mainTexture = texIncenerito;
 		}
+		caduta = transform.position.y <= -12.0f;
 		
-		// Below -20 the soul is lost and parked, frozen in place at ParcheggioAnime; it has
-		// already passed -12, so the fail sound has played every frame on the way down.
+		// Below -20 the soul is lost and parked, frozen in place at ParcheggioAnime.
 		if (transform.position.y <= -20.0f) 
 		{
 			animePerse++;
@@ -186,7 +189,7 @@ public class Anima : MonoBehaviour
 		DistuggiFulmine tornaRigidiSprite = GameObject.FindWithTag ("Fulminata").GetComponent<DistuggiFulmine>();
 
 		//Con il fermaAnimazio=true, l'animazione si blocca.
-		fermaAnimazio = tornaRigidiSprite.fermaAnimazio = true;
+		fermaAnimazio = tornaRigidiSprite.fermaAnimazio == true;
 		if (fermaAnimazio == true)
 		{
 			codSfiammata.playAnimate = false;

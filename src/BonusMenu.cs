@@ -71,7 +71,13 @@ public class BonusMenu : MonoBehaviour {
 	/// This field is written back from GUILayout.Window each call, so a moved window keeps its new
 	/// position.
 	/// </summary>
-	Rect windowRect = new Rect(Screen.width/2 - Screen.width/2, Screen.height/2 - Screen.height/2 +50, Screen.width/1.4f, Screen.height/1.1f);
+	Rect windowRect;
+
+	// Screen is read in Awake: a field initializer may run off the main thread while the scene loads.
+	void Awake()
+	{
+		windowRect = new Rect(Screen.width/2 - Screen.width/2, Screen.height/2 - Screen.height/2 +50, Screen.width/1.4f, Screen.height/1.1f);
+	}
 
 	/// <summary>
 	/// Unity can call OnGUI several times per frame, once for each IMGUI event such as Layout and

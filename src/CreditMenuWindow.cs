@@ -8,9 +8,14 @@ public class CreditMenuWindow : MonoBehaviour {
 	/// Subtracting the screen size from itself leaves x = 40, y = 110, and a width of screen width
 	/// minus 80, for a 40 pixel margin on each side.
 	/// </summary>
-	private Rect windowRect = new Rect(Screen.width-Screen.width+40, 
-	                                   Screen.height-Screen.height+110, 
-	                                   Screen.width-80, 1000);
+	private Rect windowRect;
+
+	// Screen is read in Awake: a field initializer may run off the main thread while the scene loads.
+	void Awake () {
+		windowRect = new Rect(Screen.width-Screen.width+40, 
+		                      Screen.height-Screen.height+110, 
+		                      Screen.width-80, 1000);
+	}
 	
 	void OnGUI () {
 		GUI.skin= Regole;

@@ -32,7 +32,7 @@ public class Gomma : MonoBehaviour {
 
 					AnimalettiAppiccicati.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
 
-					AnimalettiAppiccicati.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
+					AnimalettiAppiccicati.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 
 					// The impulse is applied in X and Y only, so SpintaOriz and SpintaVerti set
 					// the launch direction and strength.

@@ -51,14 +51,20 @@ public class LevelMenu : MonoBehaviour
 	private GameObject FondoPOPUP;
 
 	/// <summary>
-	/// Evaluated once when the object is created, so a later screen size change does not move the
-	/// window.
+	/// Set once in Awake, so a later screen size change does not move the window.
 	/// </summary>
-	private Rect windowRect = new Rect ((Screen.width / 2) - 150, (Screen.height / 2) - 150, 300, 300);
-	private Rect windowRect2 = new Rect (Screen.width - Screen.width, Screen.height - Screen.height,  Screen.width,  Screen.height);
+	private Rect windowRect;
+	private Rect windowRect2;
 
 	private bool OnOffEscape;
 	private bool OnOffAndroid;
+
+	// Screen is read in Awake: a field initializer may run off the main thread while the scene loads.
+	void Awake()
+	{
+		windowRect = new Rect ((Screen.width / 2) - 150, (Screen.height / 2) - 150, 300, 300);
+		windowRect2 = new Rect (Screen.width - Screen.width, Screen.height - Screen.height,  Screen.width,  Screen.height);
+	}
 
 	/// <summary>
 	/// Rebuilds the list of animals the camera can follow; an animal whose y equals its parking
@@ -221,14 +227,14 @@ public class LevelMenu : MonoBehaviour
 		//Finestra di Pausa
 		GUI.skin = PopUpMenu;
 
-		// With the pause window open, the Android back key unpauses; it calls both toggles, each
-		// flipping timeScale, so the return skips the rest of the frame.
+		// With the pause window open, the Android back key unpauses and closes it; the return
+		// skips the rest of this call.
 		if (PopUp && OnOffEscape && !OnOffAndroid){
 			windowRect = GUI.Window (2, windowRect, windowPausa, ("Game Pause"));
 		if (Application.platform == RuntimePlatform.Android){
 		if (Input.GetKeyDown (KeyCode.Escape)){
 					paused = togglePauseOn();
-				  	paused2 =  togglePause2On();
+				  	paused2 = false;
 					return;
 				}
 			}
@@ -338,7 +344,7 @@ public class LevelMenu : MonoBehaviour
 			PlayerPrefs.SetInt("valoreBoleano", 1);
 			}
 		}
-		if (PlayerPrefs.GetInt("valoreBoleano") == 1) {
+		else if (PlayerPrefs.GetInt("valoreBoleano") == 1) {
 			GUI.skin = PausaSoundb;
 			
 			if (GUILayout.Button (string.Empty,GUILayout.Width(110),GUILayout.Height(110))) {
@@ -363,8 +369,8 @@ public class LevelMenu : MonoBehaviour
 		float altezzaX = Screen.height / 2.2f;
 		float pulsanteX = Screen.width / 6f;
 
-		// This runs on every GUI event of the window, flipping timeScale each time it is drawn.
-		paused2 = togglePause2On ();
+		// This runs on every GUI event of the window, and holds the game paused while it shows.
+		Time.timeScale = 0.0f;
 
 		GUILayout.BeginVertical ();
 		//bache di spazio sopra i pulsanti 
@@ -375,13 +381,15 @@ public class LevelMenu : MonoBehaviour
 		GUILayout.Space(larghezzaY);
 		GUI.skin = BottoneReallyWant;
 
-		// The toggle here flips timeScale again on top of the one above.
+		// The time is held at 0 above, so the toggle here resumes it; the prompt closes so that no
+		// later draw in this frame pauses the loaded scene.
 		if (GUILayout.Button ("YES",GUILayout.Width(pulsanteX),GUILayout.Height(110))) {
 			
 			
 			audio.PlayOneShot (bottoneSuono); 
 			
 			paused2 = togglePause2On ();
+			PopUpReally = false;
 			Application.LoadLevel ("SelectionMenu");
 		}
 		

@@ -73,6 +73,9 @@ public class PlayerFollow : MonoBehaviour {
 			transform.position = Vector3.Lerp (transform.position, playerPosition3, Time.deltaTime * velocita);
 		}
 		
+		// The horizontal targets keep the height that the easing above has reached.
+		newCameraPositionX.y = newCamera2XSix.y = newCamera2XDex.y = transform.position.y;
+
 		// Exact equality with a margin matches no branch, so the camera holds still on that axis.
 		if (playerPosition.x > MargineSix && playerPosition.x < MargineDex) {
 			transform.position = Vector3.Lerp (transform.position, newCameraPositionX, Time.deltaTime * velocita);

@@ -24,7 +24,13 @@ public class RulesMenuWindow : MonoBehaviour
 	/// every fixed label height below (7590 plus skin spacing). The same number recurs in the
 	/// DragWindow rect and the 7915 bound.
 	/// </summary>
-	Rect windowRect = new Rect(Screen.width-Screen.width +40 , Screen.height-Screen.height + 110, Screen.width - 80,7900);
+	Rect windowRect;
+
+	// Screen is read in Awake: a field initializer may run off the main thread while the scene loads.
+	void Awake ()
+	{
+		windowRect = new Rect(Screen.width-Screen.width +40 , Screen.height-Screen.height + 110, Screen.width - 80,7900);
+	}
 	
 	void OnGUI () 
 	{

@@ -15,6 +15,7 @@ public class animationEvent : MonoBehaviour
 
 	public Texture[] frames;				// frame texture
 	public int currentFrame;				// frame corrente
+	private bool animando;					// catena di coroutine in corso
 
 	void Start()
 	{
@@ -25,10 +26,10 @@ public class animationEvent : MonoBehaviour
 	void Update()
 	{
 		// avvio animazione
-        if (playAnimate) 
+        if (playAnimate && !animando) 
 		{
-			// While playAnimate stays true, a new coroutine chain starts every frame and resets
-			// the frame index shared by all chains.
+			// While playAnimate stays true, a new chain starts from frame 0 once the last one ends.
+			animando = true;
 			currentFrame = 0;
 			StartCoroutine(Animate());
         }    
@@ -48,6 +49,7 @@ public class animationEvent : MonoBehaviour
 				currentFrame = 0;
 
 		yield return new WaitForSeconds(secondsToWait);
+		animando = !stop;
 		if (stop)
 			yield break;
 		// An empty frames array throws here when Loop is true, because index 0 does not exist.

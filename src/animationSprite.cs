@@ -16,6 +16,7 @@ public class animationSprite : MonoBehaviour
 
 	public Texture[] frames;				// frame texture
 	private int currentFrame;				// frame corrente
+	private bool animando;					// catena di coroutine in corso
 
 	void Start()
 	{
@@ -25,6 +26,7 @@ public class animationSprite : MonoBehaviour
 			// attesa
 			secondsToWait = 1f / FPS;
 			currentFrame = 0;
+			animando = true;
 			
 			// avvio animazione
 			StartCoroutine(Animate());
@@ -34,10 +36,11 @@ public class animationSprite : MonoBehaviour
 	void Update()
 	{
 		// rilancio animazione senza loop
-        if (playAnimate && !Loop) 
+        if (playAnimate && !Loop && !animando) 
 		{
-			// With Loop false, every frame this restarts from frame 0 and adds another chain, so
-			// non-looping sprites keep replaying.
+			// With Loop false, a finished chain is restarted from frame 0, so non-looping sprites
+			// keep replaying.
+			animando = true;
 			currentFrame = 0;
 			StartCoroutine(Animate());
         }    
@@ -57,6 +60,7 @@ public class animationSprite : MonoBehaviour
 				currentFrame = 0;
 
 		yield return new WaitForSeconds(secondsToWait);
+		animando = !stop;
 		if (stop)
 			yield break;
 		renderer.material.mainTexture = frames[currentFrame];

@@ -81,9 +81,8 @@ public class nuvolaSabbiosa : MonoBehaviour {
 			AnimalettoPesante.transform.parent = null;
 			AnimalettoPesante.rigidbody.constraints = RigidbodyConstraints.None;
 			AnimalettoPesante.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-			// Each assignment replaces the previous one, so only FreezeRotation remains in effect
-			// and Z position is not frozen.
-			AnimalettoPesante.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
+			// The last assignment holds: Z position and rotation stay frozen.
+			AnimalettoPesante.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 		}
 		if(other.tag == "Panda"){
 			cadutaSabbieMedio = false;
@@ -91,7 +90,7 @@ public class nuvolaSabbiosa : MonoBehaviour {
 			AnimalettoMedio.transform.parent = null;
 			AnimalettoMedio.rigidbody.constraints = RigidbodyConstraints.None;
 			AnimalettoMedio.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-			AnimalettoMedio.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
+			AnimalettoMedio.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 		}
 		if(other.tag == "Gallina"){
 			cadutaSabbieLeggero = false;
@@ -99,7 +98,7 @@ public class nuvolaSabbiosa : MonoBehaviour {
 			AnimalettoLeggero.transform.parent = null;
 			AnimalettoLeggero.rigidbody.constraints = RigidbodyConstraints.None;
 			AnimalettoLeggero.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-			AnimalettoLeggero.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
+			AnimalettoLeggero.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 		}
 	}
 }

@@ -45,10 +45,15 @@ public class puntiLivello : MonoBehaviour {
 	public bool tastoAndroid;
 	
 	/// <summary>
-	/// The window is centred on the screen size read when the object is created. A 500x350 window
-	/// on 1280x720 starts at (390, 185).
+	/// The window is centred on the screen size read in Awake. A 500x350 window on 1280x720 starts
+	/// at (390, 185).
 	/// </summary>
-	private Rect windowRect = new Rect(Screen.width/2 - 250,Screen.height/2 - 175, 500, 350); 
+	private Rect windowRect;
+
+	// Screen is read in Awake: a field initializer may run off the main thread while the scene loads.
+	void Awake () {
+		windowRect = new Rect(Screen.width/2 - 250,Screen.height/2 - 175, 500, 350); 
+	}
 	private void OnGUI () {
 		GUI.skin = PopUpMenu;
 		// All three tagged animals must exist with an Anima component, or this throws on every GUI

@@ -70,6 +70,7 @@ public class ElementTests
 		Assert.NotNull(panda.transform.parent);
 		host.Do("tap " + Seen("Gomma") + " 2");
 		Assert.Null(panda.transform.parent);
+		Assert.Equal(RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation, panda.constraints);
 		Assert.Equal(2, panda.velocity.x);
 		Assert.Equal(5, panda.velocity.y);
 	}
@@ -87,7 +88,7 @@ public class ElementTests
 		host.Do("wait 2");
 		float left = Where("Gallina").y;
 		Assert.Null(Play.Thing("Gallina").transform.parent);
-		Assert.Equal(RigidbodyConstraints.FreezeRotation, Play.Script<Rigidbody>("Gallina").constraints);
+		Assert.Equal(RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation, Play.Script<Rigidbody>("Gallina").constraints);
 		host.Do("wait 1");
 		Assert.Equal(left, Where("Gallina").y);
 	}
@@ -220,15 +221,19 @@ public class ElementTests
 	public void SpriteAnimationsStepThroughTheirFrames()
 	{
 		Host host = Play.Level();
-		host.Do("wait 0.3");
-		string first = Play.Texture("Bomba");
-		host.Do("wait 0.25");
-		string second = Play.Texture("Bomba");
-		Assert.NotEqual(first, second);
-		Assert.All(new[] { first, second }, t => Assert.StartsWith("BombaRotola", t));
-
+		// the storm hits while the lightning strikes, and the shock goes on after it has gone
 		Play.Onto(host, "Gallina", "Temporale");
-		host.Do("wait 0.15");
-		Assert.StartsWith("Scossa", Play.Texture("Gallina"));
+		host.Do("wait 0.5");
+		var bomb = new System.Collections.Generic.HashSet<string>();
+		var shock = new System.Collections.Generic.HashSet<string>();
+		for (int frame = 0; frame < 15; frame++)
+		{
+			host.Do("wait 0.0333");
+			bomb.Add(Play.Texture("Bomba"));
+			shock.Add(Play.Texture("Gallina"));
+		}
+		Assert.Equal(new[] { "BombaRotola01", "BombaRotola02" }, bomb.OrderBy(t => t));
+		Assert.Contains("Scossa01", shock);
+		Assert.Contains("Scossa02", shock);
 	}
 }

@@ -10,6 +10,8 @@ public class GameplayTests
 	{
 		Host host = Play.Level();
 		Anima panda = Play.Script<Anima>("Panda");
+		Assert.Contains("Fail x1", host.Do("move Panda 0 -15"));
+		Assert.DoesNotContain("Fail", host.Do("wait 0.5"));
 		Assert.Contains("esplosione", Play.Onto(host, "Panda", "Bomba"));
 		Assert.Equal(90, panda.animeScore);
 		Assert.Equal("-10", panda.puntiTolti.text);
