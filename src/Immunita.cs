@@ -1159,7 +1159,7 @@ public class Immunita : MonoBehaviour {
 		// GUI.skin stays set until the next assignment. That is why each badge sets its own skin
 		// right before drawing. Reordering these blocks would draw a badge with another animal's
 		// skin.
-		GUI.skin = ImmunizzatoLeone as GUISkin;
+		GUI.skin = ImmunizzatoLeone;
 
 		// Slot 1, the bottom-right corner. Each badge's slot is fixed by its position in this
 		// sequence, not by how many badges are shown. A hidden animal therefore leaves an empty
@@ -1171,7 +1171,7 @@ public class Immunita : MonoBehaviour {
 		if (TotCapra >= 10) {
 		sbloccaBonusCapra = 1; PlayerPrefs.SetInt("sbloccaBonusCapra", sbloccaBonusCapra);
 
-		GUI.skin = ImmunizzatoCapra as GUISkin;
+		GUI.skin = ImmunizzatoCapra;
 
 		// Slot 2, x = width - 2 * size. For example, 1920 - 212 = 1708.
 		GUI.Label(new Rect(Screen.width - sizeIcone*2,Screen.height - sizeIcone,
@@ -1181,7 +1181,7 @@ public class Immunita : MonoBehaviour {
 		if (TotCammello >= 10) {
 		sbloccaBonusCammello = 1; PlayerPrefs.SetInt("sbloccaBonusCammello", sbloccaBonusCammello);
 
-		GUI.skin = ImmunizzatoCammello as GUISkin;
+		GUI.skin = ImmunizzatoCammello;
 
 		// Slot 3, x = width - 3 * size.
 		GUI.Label(new Rect(Screen.width - sizeIcone*3,Screen.height - sizeIcone,
@@ -1191,7 +1191,7 @@ public class Immunita : MonoBehaviour {
 		if (TotMaiale >= 10) {
 		sbloccaBonusMaiale = 1; PlayerPrefs.SetInt("sbloccaBonusMaiale", sbloccaBonusMaiale);
 
-		GUI.skin = ImmunizzatoMaiale as GUISkin;
+		GUI.skin = ImmunizzatoMaiale;
 
 		// Slot 4.
 		GUI.Label(new Rect(Screen.width - sizeIcone*4,Screen.height - sizeIcone,
@@ -1201,7 +1201,7 @@ public class Immunita : MonoBehaviour {
 		if (TotRana >= 10) {
 		sbloccaBonusRana = 1; PlayerPrefs.SetInt("sbloccaBonusRana", sbloccaBonusRana);
 
-		GUI.skin = ImmunizzatoRana as GUISkin;
+		GUI.skin = ImmunizzatoRana;
 
 		// Slot 5.
 		GUI.Label(new Rect(Screen.width - sizeIcone*5,Screen.height - sizeIcone,
@@ -1211,7 +1211,7 @@ public class Immunita : MonoBehaviour {
 		if (TotZebra >= 10) {
 		sbloccaBonusZebra = 1; PlayerPrefs.SetInt("sbloccaBonusZebra", sbloccaBonusZebra);
 
-		GUI.skin = ImmunizzatoZebra as GUISkin;
+		GUI.skin = ImmunizzatoZebra;
 
 		// Slot 6.
 		GUI.Label(new Rect(Screen.width - sizeIcone*6,Screen.height - sizeIcone,
@@ -1221,7 +1221,7 @@ public class Immunita : MonoBehaviour {
 		if (TotGallina >= 10) {
 		sbloccaBonusGallina = 1; PlayerPrefs.SetInt("sbloccaBonusGallina", sbloccaBonusGallina);
 
-		GUI.skin = ImmunizzatoGallina as GUISkin;
+		GUI.skin = ImmunizzatoGallina;
 
 		// Slot 7.
 		GUI.Label(new Rect(Screen.width - sizeIcone*7,Screen.height - sizeIcone,
@@ -1231,7 +1231,7 @@ public class Immunita : MonoBehaviour {
 		if (TotMucca >= 10) {
 		sbloccaBonusMucca = 1; PlayerPrefs.SetInt("sbloccaBonusMucca", sbloccaBonusMucca);
 
-		GUI.skin = ImmunizzatoMucca as GUISkin;
+		GUI.skin = ImmunizzatoMucca;
 
 		// Slot 8.
 		GUI.Label(new Rect(Screen.width - sizeIcone*8,Screen.height - sizeIcone,
@@ -1241,7 +1241,7 @@ public class Immunita : MonoBehaviour {
 		if (TotPanda >= 10) {
 		sbloccaBonusPanda = 1; PlayerPrefs.SetInt("sbloccaBonusPanda", sbloccaBonusPanda);
 
-		GUI.skin = ImmunizzatoPanda as GUISkin;
+		GUI.skin = ImmunizzatoPanda;
 
 		// Slot 9.
 		GUI.Label(new Rect(Screen.width - sizeIcone*9,Screen.height - sizeIcone,
@@ -1251,7 +1251,7 @@ public class Immunita : MonoBehaviour {
 		if (TotPapera >= 10) {
 		sbloccaBonusPapera = 1; PlayerPrefs.SetInt("sbloccaBonusPapera", sbloccaBonusPapera);
 
-		GUI.skin = ImmunizzatoPapera as GUISkin;
+		GUI.skin = ImmunizzatoPapera;
 
 		// Slot 10, the leftmost. With size = width / 18, this slot starts at about 44% of the
 		// width from the left. For example, 1920 - 1060 = 860.
