@@ -10,7 +10,7 @@ public class CicloFiamme : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// First effect at scene start, before any timer has run.
-		GameObject istanza = Instantiate(sfiammata, transform.position, transform.rotation)as GameObject;
+		Instantiate(sfiammata, transform.position, transform.rotation);
 	}
 	
 	// Update is called once per frame
@@ -30,7 +30,7 @@ public class CicloFiamme : MonoBehaviour {
 			tempoTrascorso=0;
 
 
-			GameObject istanza = Instantiate(sfiammata, transform.position, transform.rotation)as GameObject;
+			Instantiate(sfiammata, transform.position, transform.rotation);
 		
 		}
 	}

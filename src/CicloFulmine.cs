@@ -9,7 +9,7 @@ public class CicloFulmine : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// First lightning at scene start, before any timer has run.
-		GameObject istanza = Instantiate(fulmiazio, transform.position, transform.rotation)as GameObject;
+		Instantiate(fulmiazio, transform.position, transform.rotation);
 	}
 	
 	// Update is called once per frame
@@ -29,7 +29,7 @@ public class CicloFulmine : MonoBehaviour {
 			tempoTrascorso=0;
 			
 			
-			GameObject istanza = Instantiate(fulmiazio, transform.position, transform.rotation)as GameObject;
+			Instantiate(fulmiazio, transform.position, transform.rotation);
 			
 		}
 	}

@@ -12,7 +12,7 @@ public class CicloGhiaccio : MonoBehaviour {
 	/// Spawns one effect right away, so the first one never waits for the timers.
 	/// </summary>
 	void Start () {
-		GameObject istanza = Instantiate(glaceazione, transform.position, transform.rotation)as GameObject;
+		Instantiate(glaceazione, transform.position, transform.rotation);
 		//fa un istanza del prefab in questo caso fa la prima animazione iniziale
 
 
@@ -40,7 +40,7 @@ public class CicloGhiaccio : MonoBehaviour {
 
 			tempoTrascorso=0; // serve per resettare il tempo
 
-			GameObject istanza = Instantiate(glaceazione, transform.position, transform.rotation)as GameObject;
+			Instantiate(glaceazione, transform.position, transform.rotation);
 		
 		}
 
