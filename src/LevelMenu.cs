@@ -72,7 +72,7 @@ public class LevelMenu : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		int conteggioM = PlayerPrefs.GetInt ("valoreBoleano");
+		PlayerPrefs.GetInt ("valoreBoleano");
 		
 		// Read before the list is rebuilt, so after a shrink the old index is used for one more
 		// frame before being clamped.

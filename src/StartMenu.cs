@@ -20,9 +20,8 @@ public class StartMenu : MonoBehaviour
 
 	void Update()
 	{
-		int RilevaBonus;
 		// Read every frame but never used; the music state is read again directly in OnGUI.
-		RilevaBonus = PlayerPrefs.GetInt("valoreBoleano");
+		PlayerPrefs.GetInt("valoreBoleano");
 
 		// funzione uscita in android
 		if (Application.platform == RuntimePlatform.Android)
