@@ -16,10 +16,10 @@ public class Bomba : MonoBehaviour
 
 	void Update () 
 	{
-		animationEvent codRotoloni = this.GetComponent("animationEvent") as animationEvent;
+		animationEvent codBombaScoppio = this.GetComponent("animationEvent") as animationEvent;
 
 		// Checked every frame, so the bomb is destroyed as soon as the frame counter reaches 3.
-		if (codRotoloni.currentFrame >= 3)
+		if (codBombaScoppio.currentFrame >= 3)
 		{
 			Destroy (gameObject);
 		}
@@ -29,8 +29,8 @@ public class Bomba : MonoBehaviour
 	void OnTriggerEnter (Collider Others)
 	{
 		
-		animationEvent codRotoloni = this.GetComponent("animationEvent") as animationEvent;
-		animationSprite codBombaScoppio = this.GetComponent("animationSprite") as animationSprite;
+		animationEvent codBombaScoppio = this.GetComponent("animationEvent") as animationEvent;
+		animationSprite codRotoloni = this.GetComponent("animationSprite") as animationSprite;
 		
 		
 		
@@ -40,10 +40,10 @@ public class Bomba : MonoBehaviour
 			
 			// Swaps the idle sprite animation for the explosion one; smoke is spawned once for
 			// each touch.
-			codBombaScoppio.enabled = false;
-			codRotoloni.enabled = true;
-			codRotoloni.playAnimate = true;
-			codRotoloni.Loop = true;
+			codRotoloni.enabled = false;
+			codBombaScoppio.enabled = true;
+			codBombaScoppio.playAnimate = true;
+			codBombaScoppio.Loop = true;
 			
 		}
 		
