@@ -75,8 +75,8 @@ public class PuntiImmunita : MonoBehaviour {
 		// written, never cleared here.
 		if (Panda.transform.position.y == parcheggioAnime) {
 			
-			Anima jB = Panda.GetComponent<Anima>();
-			pandaSalvato = jB.AnimaSalvataImmunita;
+			Anima animaPanda = Panda.GetComponent<Anima>();
+			pandaSalvato = animaPanda.AnimaSalvataImmunita;
 			if (pandaSalvato){
 				conteggioPanda = 1;
 				PlayerPrefs.SetInt(PandaLVL,conteggioPanda);
@@ -85,8 +85,8 @@ public class PuntiImmunita : MonoBehaviour {
 		
 		if (Gallina.transform.position.y == parcheggioAnime) {
 			
-			Anima jC = Gallina.GetComponent<Anima>();
-			gallinaSalvato = jC.AnimaSalvataImmunita;
+			Anima animaGallina = Gallina.GetComponent<Anima>();
+			gallinaSalvato = animaGallina.AnimaSalvataImmunita;
 			if(gallinaSalvato){
 
 				conteggioGallina = 1;
@@ -96,8 +96,8 @@ public class PuntiImmunita : MonoBehaviour {
 		
 		if (Leone.transform.position.y == parcheggioAnime) {
 			
-			Anima jD = Leone.GetComponent<Anima>();
-			leoneSalvato = jD.AnimaSalvataImmunita;
+			Anima animaLeone = Leone.GetComponent<Anima>();
+			leoneSalvato = animaLeone.AnimaSalvataImmunita;
 			if(leoneSalvato){
 
 				conteggioLeone = 1;
@@ -107,8 +107,8 @@ public class PuntiImmunita : MonoBehaviour {
 		
 		if (Capra.transform.position.y == parcheggioAnime) {
 			
-			Anima jE = Capra.GetComponent<Anima>();
-			capraSalvato = jE.AnimaSalvataImmunita;
+			Anima animaCapra = Capra.GetComponent<Anima>();
+			capraSalvato = animaCapra.AnimaSalvataImmunita;
 			if(capraSalvato){
 
 				conteggioCapra = 1;
@@ -118,8 +118,8 @@ public class PuntiImmunita : MonoBehaviour {
 
 		if (Cammello.transform.position.y == parcheggioAnime) {
 			
-			Anima jF = Cammello.GetComponent<Anima>();
-			cammelloSalvato = jF.AnimaSalvataImmunita;
+			Anima animaCammello = Cammello.GetComponent<Anima>();
+			cammelloSalvato = animaCammello.AnimaSalvataImmunita;
 			if(cammelloSalvato){
 				
 				conteggioCammello = 1;
@@ -128,8 +128,8 @@ public class PuntiImmunita : MonoBehaviour {
 		}
 		if (Maiale.transform.position.y == parcheggioAnime) {
 			
-			Anima jG = Maiale.GetComponent<Anima>();
-			maialeSalvato = jG.AnimaSalvataImmunita;
+			Anima animaMaiale = Maiale.GetComponent<Anima>();
+			maialeSalvato = animaMaiale.AnimaSalvataImmunita;
 			if(maialeSalvato){
 				
 				conteggioMaiale = 1;
@@ -138,8 +138,8 @@ public class PuntiImmunita : MonoBehaviour {
 		}
 		if (Rana.transform.position.y == parcheggioAnime) {
 			
-			Anima jH = Rana.GetComponent<Anima>();
-			ranaSalvato = jH.AnimaSalvataImmunita;
+			Anima animaRana = Rana.GetComponent<Anima>();
+			ranaSalvato = animaRana.AnimaSalvataImmunita;
 			if(ranaSalvato){
 				
 				conteggioRana = 1;
@@ -149,8 +149,8 @@ public class PuntiImmunita : MonoBehaviour {
 
 		if (Zebra.transform.position.y == parcheggioAnime) {
 			
-			Anima jI = Zebra.GetComponent<Anima>();
-			zebraSalvato = jI.AnimaSalvataImmunita;
+			Anima animaZebra = Zebra.GetComponent<Anima>();
+			zebraSalvato = animaZebra.AnimaSalvataImmunita;
 			if(zebraSalvato){
 				
 				conteggioZebra = 1;
@@ -160,8 +160,8 @@ public class PuntiImmunita : MonoBehaviour {
 
 		if (Papera.transform.position.y == parcheggioAnime) {
 			
-			Anima jJ = Papera.GetComponent<Anima>();
-			paperaSalvato = jJ.AnimaSalvataImmunita;
+			Anima animaPapera = Papera.GetComponent<Anima>();
+			paperaSalvato = animaPapera.AnimaSalvataImmunita;
 			if(paperaSalvato){
 				
 				conteggioPapera = 1;
@@ -170,8 +170,8 @@ public class PuntiImmunita : MonoBehaviour {
 		}
 		if (Mucca.transform.position.y == parcheggioAnime) {
 			
-			Anima jK = Mucca.GetComponent<Anima>();
-			muccaSalvato = jK.AnimaSalvataImmunita;
+			Anima animaMucca = Mucca.GetComponent<Anima>();
+			muccaSalvato = animaMucca.AnimaSalvataImmunita;
 			if(muccaSalvato){
 				
 				conteggioMucca = 1;

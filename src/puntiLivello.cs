@@ -58,16 +58,16 @@ public class puntiLivello : MonoBehaviour {
 		GUI.skin = PopUpMenu;
 		// All three tagged animals must exist with an Anima component, or this throws on every GUI
 		// pass. Totals are recomputed on each OnGUI call.
-		Anima Panda1 = GameObject.FindWithTag("Panda").GetComponent<Anima>();
-		Anima Gallina2 = GameObject.FindWithTag("Gallina").GetComponent<Anima>();
-		Anima Elefante3 = GameObject.FindWithTag("Elefante").GetComponent<Anima>();
-		punteggiSalvate = Panda1.animeSalvate + Gallina2.animeSalvate + Elefante3.animeSalvate;
-		punteggiPerse = Panda1.animePerse + Gallina2.animePerse + Elefante3.animePerse;
-		punteggiScore = Panda1.animeScore + Gallina2.animeScore + Elefante3.animeScore;
-		PuntiBonus = Panda1.PunteggiBonus + Gallina2.PunteggiBonus + Elefante3.PunteggiBonus;
-		posizionePanda = Panda1.ParcheggioAnime;
-		posizioneGallina = Gallina2.ParcheggioAnime;
-		posizioneElefante = Elefante3.ParcheggioAnime;
+		Anima animaPanda = GameObject.FindWithTag("Panda").GetComponent<Anima>();
+		Anima animaGallina = GameObject.FindWithTag("Gallina").GetComponent<Anima>();
+		Anima animaElefante = GameObject.FindWithTag("Elefante").GetComponent<Anima>();
+		punteggiSalvate = animaPanda.animeSalvate + animaGallina.animeSalvate + animaElefante.animeSalvate;
+		punteggiPerse = animaPanda.animePerse + animaGallina.animePerse + animaElefante.animePerse;
+		punteggiScore = animaPanda.animeScore + animaGallina.animeScore + animaElefante.animeScore;
+		PuntiBonus = animaPanda.PunteggiBonus + animaGallina.PunteggiBonus + animaElefante.PunteggiBonus;
+		posizionePanda = animaPanda.ParcheggioAnime;
+		posizioneGallina = animaGallina.ParcheggioAnime;
+		posizioneElefante = animaElefante.ParcheggioAnime;
 		
 		
 		
