@@ -12,7 +12,7 @@ public class Anima : MonoBehaviour
 	public float safePosY;
 	public TextMesh puntiTolti;
 
-	private Color mioColoreArancio= new Color(1.0f,0.0f,0.0f,1.0f);
+	private Color mioColoreRosso= new Color(1.0f,0.0f,0.0f,1.0f);
 	private Color mioColoreVerde = new Color(0.0f,1.0f,0.0f,1.0f);
 
 	private float tempoTrascorso;
@@ -259,7 +259,7 @@ public class Anima : MonoBehaviour
 		{
 			audio.PlayOneShot(Hai);
 			codSfiammata.playAnimate = true;
-			puntiTolti.font.material.color = mioColoreArancio;
+			puntiTolti.font.material.color = mioColoreRosso;
 			// The shown text and the amount taken differ: lightning shows -1 and takes 1, meteors
 			// show -20 but take 10, fulminata shows -2 but takes 1, flame shows -4 but takes 2.
 			animeScore = animeScore - 1;
@@ -286,7 +286,7 @@ public class Anima : MonoBehaviour
 			audio.PlayOneShot (Hai);
 			audio.PlayOneShot (esplosione);
 			renderer.material.mainTexture = texColpito;
-			puntiTolti.font.material.color = mioColoreArancio;
+			puntiTolti.font.material.color = mioColoreRosso;
 			animeScore = animeScore - 10;
 			if (animeScore >= 1) 
 			{
@@ -307,7 +307,7 @@ public class Anima : MonoBehaviour
 			audio.PlayOneShot (Hai);
 			audio.PlayOneShot (esplosione);
 			renderer.material.mainTexture = texColpito;
-			puntiTolti.font.material.color = mioColoreArancio;
+			puntiTolti.font.material.color = mioColoreRosso;
 			animeScore = animeScore - 10;
 			if (animeScore >= 1) 
 			{
@@ -336,7 +336,7 @@ public class Anima : MonoBehaviour
 		{
 			audio.PlayOneShot (Hai);
 			codSfiammata.playAnimate = true;
-			puntiTolti.font.material.color = mioColoreArancio;
+			puntiTolti.font.material.color = mioColoreRosso;
 			animeScore = animeScore - 1;
 			
 			if (animeScore >= 1) 
@@ -361,7 +361,7 @@ public class Anima : MonoBehaviour
 
 			audio.PlayOneShot (Hai);
 			renderer.material.mainTexture = texIncenerito;
-			puntiTolti.font.material.color = mioColoreArancio;
+			puntiTolti.font.material.color = mioColoreRosso;
 			animeScore = animeScore - 2;
 			
 			if (animeScore >= 1) 
