@@ -184,15 +184,15 @@ public class Anima : MonoBehaviour
 		
 		
 		
-		animationEvent codSfiammata = this.GetComponent("animationEvent") as animationEvent;
+		animationEvent codScossa = this.GetComponent("animationEvent") as animationEvent;
 		// Expects an object tagged "Fulminata" to exist every frame.
-		DistuggiFulmine tornaRigidiSprite = GameObject.FindWithTag ("Fulminata").GetComponent<DistuggiFulmine>();
+		DistuggiFulmine codFulmine = GameObject.FindWithTag ("Fulminata").GetComponent<DistuggiFulmine>();
 
 		//Con il fermaAnimazio=true, l'animazione si blocca.
-		fermaAnimazio = tornaRigidiSprite.fermaAnimazio == true;
+		fermaAnimazio = codFulmine.fermaAnimazio == true;
 		if (fermaAnimazio == true)
 		{
-			codSfiammata.playAnimate = false;
+			codScossa.playAnimate = false;
 		}
 
 
@@ -215,7 +215,7 @@ public class Anima : MonoBehaviour
 	void OnTriggerEnter (Collider Others)
 	{
 		
-		animationEvent codSfiammata = this.GetComponent("animationEvent") as animationEvent;
+		animationEvent codScossa = this.GetComponent("animationEvent") as animationEvent;
 		
 		if (Others.tag == "Rinbalzo")
 		{
@@ -258,7 +258,7 @@ public class Anima : MonoBehaviour
 		if(Others.tag == "Temporale" && immunita == false)
 		{
 			audio.PlayOneShot(Hai);
-			codSfiammata.playAnimate = true;
+			codScossa.playAnimate = true;
 			puntiTolti.font.material.color = mioColoreRosso;
 			// The shown text and the amount taken differ: lightning shows -1 and takes 1, meteors
 			// show -20 but take 10, fulminata shows -2 but takes 1, flame shows -4 but takes 2.
@@ -335,7 +335,7 @@ public class Anima : MonoBehaviour
 		if (Others.tag == "Fulminata" && immunita == false)
 		{
 			audio.PlayOneShot (Hai);
-			codSfiammata.playAnimate = true;
+			codScossa.playAnimate = true;
 			puntiTolti.font.material.color = mioColoreRosso;
 			animeScore = animeScore - 1;
 			
@@ -448,21 +448,22 @@ public class Anima : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Leaving lightning stops the flame animation and restarts the 0.2 s display timer.
+	/// Leaving the storm or the lightning stops the shock animation and restarts the 0.2 s display
+	/// timer.
 	/// </summary>
 	void OnTriggerExit (Collider other)
 	{			
-		animationEvent codSfiammata = this.GetComponent("animationEvent") as animationEvent;
+		animationEvent codScossa = this.GetComponent("animationEvent") as animationEvent;
 		if(other.tag == "Temporale")
 		{
-			codSfiammata.playAnimate = false;
+			codScossa.playAnimate = false;
 			tempoTrascorso = 0.0f;
 
 		}
 		
 		if(other.tag == "Fulminata")
 		{
-			codSfiammata.playAnimate = false;
+			codScossa.playAnimate = false;
 			tempoTrascorso = 0.0f;
 		}
 		
