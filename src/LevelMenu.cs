@@ -365,8 +365,8 @@ public class LevelMenu : MonoBehaviour
 	void windowReally(int id)
 	{
 
-		float larghezzaY = Screen.width / 3.14f;
-		float altezzaX = Screen.height / 2.2f;
+		float larghezzaX = Screen.width / 3.14f;
+		float altezzaY = Screen.height / 2.2f;
 		float pulsanteX = Screen.width / 6f;
 
 		// This runs on every GUI event of the window, and holds the game paused while it shows.
@@ -374,11 +374,11 @@ public class LevelMenu : MonoBehaviour
 
 		GUILayout.BeginVertical ();
 		//bache di spazio sopra i pulsanti 
-		GUILayout.Space(altezzaX); //questi nel mio caso si riferiscono all'altezza della finestra
+		GUILayout.Space(altezzaY); //questi nel mio caso si riferiscono all'altezza della finestra
 
 		GUILayout.BeginHorizontal (); 
 
-		GUILayout.Space(larghezzaY);
+		GUILayout.Space(larghezzaX);
 		GUI.skin = BottoneReallyWant;
 
 		// The time is held at 0 above, so the toggle here resumes it; the prompt closes so that no
@@ -404,7 +404,7 @@ public class LevelMenu : MonoBehaviour
 			PopUpReally = false;
 		}
 		
-		GUILayout.Space (larghezzaY);
+		GUILayout.Space (larghezzaX);
 		
 		GUILayout.EndHorizontal ();
 
